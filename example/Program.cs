@@ -205,9 +205,14 @@ public static class Igra {
 		return g;
 	}
 
+	static GameObject Bice(string name, float x = -4, float y = 2) {
+		GameObject g = O(name, x, y);
+		g.AddComponent<Animator>();
+		return g;
+	}
+
 	static void Winter() {
-		GameObject snesko = O("snesko", -4, 2);
-		snesko.AddComponent<Animator>();
+		GameObject snesko = Bice("snesko");
 		SneskoSkript s = snesko.AddComponent<SneskoSkript>();
 		s.rucica = O("rucica", -3.5f, 2.5f, snesko);
 		s.grudva = Metak("grudva");
@@ -222,8 +227,7 @@ public static class Igra {
 	}
 
 	static void Space() {
-		GameObject monster = O("monster", -4, 2);
-		monster.AddComponent<Animator>();
+		GameObject monster = Bice("monster");
 		MonsterSpitScript m = monster.AddComponent<MonsterSpitScript>();
 		m.usne = O("usne", -3.5f, 2.5f, monster);
 		m.pljuvacka = Metak("pljuvacka");
@@ -231,14 +235,12 @@ public static class Igra {
 	}
 
 	static void Beach() {
-		GameObject spider = O("spider", 4, 3);
-		spider.AddComponent<Animator>();
+		GameObject spider = Bice("spider", 4, 3);
 		spider.AddComponent<SpiderSkripta>();
 	}
 
 	static void Sahara() {
-		GameObject kamila = O("kamila", -4, 2);
-		kamila.AddComponent<Animator>();
+		GameObject kamila = Bice("kamila");
 		PaliVatru p = kamila.AddComponent<PaliVatru>();
 		p.usta = O("usta", -3.5f, 2.5f, kamila);
 		p.vatrica = Prefab("vatrica");
@@ -249,8 +251,7 @@ public static class Igra {
 	}
 
 	static void Jungle() {
-		GameObject majmun = O("majmun", -4, 2);
-		majmun.AddComponent<Animator>();
+		GameObject majmun = Bice("majmun");
 		MajmunSkripta m = majmun.AddComponent<MajmunSkripta>();
 		m.rucica = O("rucica", -3.5f, 2.5f, majmun);
 		m.bananica = Metak("banana");
@@ -298,7 +299,10 @@ public static class Igra {
 				Nadji(a[1]).transform.position = new Vector3(F(a[2]), F(a[3]), 0);
 				break;
 			case "event":
-				Nadji(a[1]).SendMessage(a[2]);
+				GameObject g = Nadji(a[1]);
+				if (!g.GetComponents<MonoBehaviour>().Any(b => b.GetType().GetMethod(a[2], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null))
+					Console.WriteLine("no " + a[2] + " on " + a[1]);
+				g.SendMessage(a[2]);
 				break;
 			case "wait":
 				for (int i = 1; i < Math.Round(F(a[1]) / 0.02); i++)

@@ -1,4 +1,4 @@
-// Stand-in for the AdMob ad plugin: it serves no ads, keeps what is shown and prints when a banner or an interstitial appears or goes.
+// Stand-in for the AdMob ad plugin: it serves no ads, keeps what is shown and prints when a banner appears or goes and when an interstitial is shown.
 using System;
 
 public enum AdMobBanner { Smart }
