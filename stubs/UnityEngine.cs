@@ -105,12 +105,10 @@ namespace UnityEngine {
 
 	public class Behaviour : Component { public bool enabled = true; }
 
-	public class Coroutine { }
-
 	public class MonoBehaviour : Behaviour {
 		internal bool awoken, started;
-		public Coroutine StartCoroutine(IEnumerator routine) { Host.Run(this, routine); return new Coroutine(); }
-		public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Method(methodName).Invoke(this, null));
+		public void StartCoroutine(IEnumerator routine) { Host.Run(this, routine); }
+		public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Method(methodName).Invoke(this, null));
 		MethodInfo Method(string n) => GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		internal void Call(string n, object value = null) {
 			MethodInfo m = Method(n);
