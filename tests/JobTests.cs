@@ -25,7 +25,9 @@ public class JobTests {
 
 	static T C<T>(string name) where T : Component => N(name).GetComponent<T>();
 
-	static bool Ima(string name) => Host.Objects.Any(o => o.name == name && o.activeInHierarchy);
+	static int Broj(string name) => Host.Objects.Count(o => o.name == name && o.activeInHierarchy);
+
+	static bool Ima(string name) => Broj(name) > 0;
 
 	static string Tekst(string name) => C<TextMesh>(name).text;
 
@@ -260,19 +262,19 @@ public class JobTests {
 			Assert.True(C<Animator>(bice).enabled);
 		}
 		K("touch pljuvacka Boy", "wait 0.4");
-		Assert.Equal(2, Host.Objects.Count(o => o.name == "pljuvacka" && o.activeInHierarchy));
+		Assert.Equal(2, Broj("pljuvacka"));
 		K("wait 0.1");
-		Assert.Equal(1, Host.Objects.Count(o => o.name == "pljuvacka" && o.activeInHierarchy));
+		Assert.Equal(1, Broj("pljuvacka"));
 
 		Load("Winter");
 		K("event snesko IspaliGrudvu", "event snesko IspaliGrudvu", "touch grudva Boy");
-		Assert.Equal(1, Host.Objects.Count(o => o.name == "grudva" && o.activeInHierarchy));
+		Assert.Equal(1, Broj("grudva"));
 		K("touch grudva GrudvaKiller", "wait 0.5");
 		Assert.False(Ima("grudva"));
 
 		Load("Jungle");
 		K("event majmun IspaliBananu", "event majmun IspaliBananu", "touch banana BananaDestroyer");
-		Assert.Equal(1, Host.Objects.Count(o => o.name == "banana" && o.activeInHierarchy));
+		Assert.Equal(1, Broj("banana"));
 		K("touch banana Boy", "wait 0.9");
 		Assert.True(Ima("banana"));
 		K("wait 0.1");
