@@ -133,13 +133,13 @@ public class ControllerScript : MonoBehaviour {
 		if (counterOfHearts == 2)
 			Destroy(srce2);
 
-		// Stays true on every later frame, so Smrt is started again each frame after the third
-		// hit.
+		// Stays true on every later frame; counterDeath lets Smrt start on the first of them only.
 		if (counterOfHearts == 3) 
 		{
 			Destroy(srce3);
 			disableKeys = true;
-			StartCoroutine(Smrt());
+			if (counterDeath == 0)
+				StartCoroutine(Smrt());
 			counterDeath++;
 		}
 

@@ -184,7 +184,7 @@ public class JobTests {
 		Assert.NotNull(AdMob.banner);
 		K("wait 1");
 		Assert.Null(AdMob.banner);
-		Assert.True(AdMob.interstitialsShown > 0);
+		Assert.Equal(1, AdMob.interstitialsShown);
 		Assert.Equal("DeathBoxAnimation", C<Animator>("DeathBox").state);
 		Assert.True(C<Animator>("DeathBox").enabled);
 		Assert.False(Ima("Controls") || Ima("Jump") || Ima("PauseButton"));
