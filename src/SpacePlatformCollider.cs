@@ -22,7 +22,7 @@ public class SpacePlatformCollider : MonoBehaviour {
 			// Index 0..46, because the upper bound is excluded; platforme needs at least 47
 			// entries.
 			pocetnaNextPlatforma = Random.Range(0,47);
-			pocetnaPlatforma = Instantiate(platforme[pocetnaNextPlatforma],new Vector3(0,(float)razdaljina,0),Quaternion.identity) as GameObject;
+			pocetnaPlatforma = Instantiate(platforme[pocetnaNextPlatforma],new Vector3(0,razdaljina,0),Quaternion.identity) as GameObject;
 			razdaljina += 6;
 		}		
 	}

@@ -21,7 +21,7 @@ public class WinterPlatformCollider : MonoBehaviour {
 			// Index 0..52, because the upper bound is excluded; platforme needs at least 53
 			// entries.
 			pocetnaNextPlatforma = Random.Range(0,53);
-			pocetnaPlatforma = Instantiate(platforme[pocetnaNextPlatforma],new Vector3(0,(float)razdaljina,0),Quaternion.identity) as GameObject;
+			pocetnaPlatforma = Instantiate(platforme[pocetnaNextPlatforma],new Vector3(0,razdaljina,0),Quaternion.identity) as GameObject;
 			razdaljina += 6;
 		}		
 	}
